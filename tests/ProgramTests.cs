@@ -20,7 +20,7 @@ namespace BranoRia.RazorComponents.Tests
         public void WeatherConfigIsBoundFromConfiguration()
         {
             var appSettings = Path.Combine(AppContext.BaseDirectory,
-                "../../../../001_BranoRiaRazorComponentsWasmSampl/src/wwwroot/appsettings.json");
+                "../../../../BranoRia.RazorComponents.Wasm.Sample/wwwroot/appsettings.json");
             var configured = new ConfigurationBuilder().AddJsonFile(Path.GetFullPath(appSettings)).Build();
             Assert.Equal("sample-data/weather.json", Resolve(configured).Filepath);
 
